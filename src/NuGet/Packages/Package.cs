@@ -1,0 +1,47 @@
+using System.Linq;
+
+namespace Veldevik.ExtensibilityStudio.Deployment.NuGet.Packages
+{
+    public class Package : PackageReference
+    {
+        /// <summary>
+        /// Every dependency applies to all targets.
+        /// </summary>
+        public Package(string name, string version, string description, PackageReference[] dependencies, PayloadFile[] files, TargetFramework[] targetFrameworks, bool needsLicense = false)
+        : this(name, version, description, dependencies.Select(x => new PackageReferenceForFramework(x)).ToArray(), files, targetFrameworks, needsLicense)
+        { 
+        }
+
+        /// <summary>
+        /// Shared dependencies come first, followed by the per-target ones in the order given; the
+        /// two arrays must not be null.
+        /// </summary>
+        public Package(string name, string version, string description, PackageReference[] dependencies, PackageReferenceForFramework[] dependenciesPerFramework, PayloadFile[] files, TargetFramework[] targetFrameworks, bool needsLicense = false)
+        : this(name, version, description, dependencies.Select(x => new PackageReferenceForFramework(x)).Concat(dependenciesPerFramework).ToArray(), files, targetFrameworks, needsLicense)
+        { 
+        }
+
+        /// <summary>
+        /// The arrays are stored as given, so later changes to them by the caller show through.
+        /// </summary>
+        public Package(string name, string version, string description, PackageReferenceForFramework[] dependencies, PayloadFile[] files, TargetFramework[] targetFrameworks, bool needsLicense = false)
+            : base(name, version)
+        {
+            Description = description;
+            Dependencies = dependencies;
+            Files = files;
+            NeedsLicense = needsLicense;
+            TargetFrameworks = targetFrameworks;
+        }
+
+        public string Description { get; }
+
+        public PackageReferenceForFramework[] Dependencies { get; }
+
+        public PayloadFile[] Files { get; }
+
+        public bool NeedsLicense { get; }
+
+        public TargetFramework[] TargetFrameworks { get; }
+    }
+}
