@@ -33,6 +33,13 @@ namespace Veldevik.ExtensibilityStudio.Deployment.Tests
             Assert.Contains(common.Files, x => x.FileName == "Veldevik.Common.v25.dll");
             Assert.Equal(TargetFrameworkSets.AllAndNetStandard2, common.TargetFrameworks);
             Assert.Equal(new[] { "netstandard2.0", "net8.0", "net9.0", "net10.0" }, licensingTargets);
+
+            var roslynEditor = packages.Single(x => x.Name == "Veldevik.Studio.Editor.Roslyn");
+            var net471Dependencies = roslynEditor.Dependencies
+                .Where(x => x.Framework?.Moniker == "net471")
+                .Select(x => x.Reference.Name);
+
+            Assert.Equal(new[] { "Veldevik.Studio.Editor.Common", "Veldevik.Studio.Syntax.Parsers.Roslyn", "Veldevik.Studio.Syntax.Parsers.Xaml" }, net471Dependencies);
         }
 
         [Fact]
@@ -47,7 +54,7 @@ namespace Veldevik.ExtensibilityStudio.Deployment.Tests
         {
             var references = PackagesData.GetPackageReferences();
 
-            Assert.Equal(new[] { "Veldevik.UI", "Veldevik.UI.Maui" }, references.Select(x => x.Name));
+            Assert.Equal(new[] { "Veldevik.UI", "Veldevik.UI.Common", "Veldevik.UI.Maui" }, references.Select(x => x.Name));
             Assert.All(references, x => Assert.Equal(PackagesData.VeldevikUIVersion, x.Version));
         }
     }

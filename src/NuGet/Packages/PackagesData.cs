@@ -17,7 +17,7 @@ namespace Veldevik.ExtensibilityStudio.Deployment.NuGet.Packages
             var veldevikUICommon = new PackageReference("Veldevik.UI.Common", VeldevikUIVersion);
             var veldevikUIMaui = new PackageReference("Veldevik.UI.Maui", VeldevikUIVersion);
 
-            return new PackageReference[] { veldevikUI, veldevikUIMaui };
+            return new PackageReference[] { veldevikUI, veldevikUICommon, veldevikUIMaui };
         }
 
         /// <summary>Get packages data.</summary>
@@ -1008,6 +1008,10 @@ namespace Veldevik.ExtensibilityStudio.Deployment.NuGet.Packages
                         new PackageReferenceForFramework(pkVeldevikEditorCommonWinforms, TargetFrameworks.DotNet4_62),
                         new PackageReferenceForFramework(pkVeldevikSyntaxParsersRoslyn, TargetFrameworks.DotNet4_62),
                         new PackageReferenceForFramework(pkVeldevikSyntaxParsersXaml, TargetFrameworks.DotNet4_62),
+
+                        new PackageReferenceForFramework(pkVeldevikEditorCommonWinforms, TargetFrameworks.DotNet4_71),
+                        new PackageReferenceForFramework(pkVeldevikSyntaxParsersRoslyn, TargetFrameworks.DotNet4_71),
+                        new PackageReferenceForFramework(pkVeldevikSyntaxParsersXaml, TargetFrameworks.DotNet4_71),
 
                         new PackageReferenceForFramework(pkVeldevikEditorCommonWinforms, TargetFrameworks.DotNetCore8_0_Windows),
                         new PackageReferenceForFramework(pkVeldevikSyntaxParsersRoslyn, TargetFrameworks.DotNetCore8_0_Windows),
