@@ -40,6 +40,11 @@ namespace Veldevik.ExtensibilityStudio.Deployment.Tests
                 .Select(x => x.Reference.Name);
 
             Assert.Equal(new[] { "Veldevik.Studio.Editor.Common", "Veldevik.Studio.Syntax.Parsers.Roslyn", "Veldevik.Studio.Syntax.Parsers.Xaml" }, net471Dependencies);
+
+            foreach (var editor in packages.Where(x => x.Name.StartsWith("Veldevik.Studio.Editor.Roslyn")))
+            {
+                Assert.All(editor.TargetFrameworks, t => Assert.Equal(3, editor.Dependencies.Count(x => t.Equals(x.Framework))));
+            }
         }
 
         [Fact]

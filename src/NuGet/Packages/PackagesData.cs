@@ -988,6 +988,10 @@ namespace Veldevik.ExtensibilityStudio.Deployment.NuGet.Packages
                             new PackageReferenceForFramework(pkVeldevikEditorCommonWpf, TargetFrameworks.DotNetCore9_0_Windows),
                             new PackageReferenceForFramework(pkVeldevikSyntaxParsersRoslyn, TargetFrameworks.DotNetCore9_0_Windows),
                             new PackageReferenceForFramework(pkVeldevikSyntaxParsersXaml, TargetFrameworks.DotNetCore9_0_Windows),
+
+                            new PackageReferenceForFramework(pkVeldevikEditorCommonWpf, TargetFrameworks.DotNetCore10_0_Windows),
+                            new PackageReferenceForFramework(pkVeldevikSyntaxParsersRoslyn, TargetFrameworks.DotNetCore10_0_Windows),
+                            new PackageReferenceForFramework(pkVeldevikSyntaxParsersXaml, TargetFrameworks.DotNetCore10_0_Windows),
                         },
                     new PayloadFile[]
                         {
@@ -1020,6 +1024,10 @@ namespace Veldevik.ExtensibilityStudio.Deployment.NuGet.Packages
                         new PackageReferenceForFramework(pkVeldevikEditorCommonWinforms, TargetFrameworks.DotNetCore9_0_Windows),
                         new PackageReferenceForFramework(pkVeldevikSyntaxParsersRoslyn, TargetFrameworks.DotNetCore9_0_Windows),
                         new PackageReferenceForFramework(pkVeldevikSyntaxParsersXaml, TargetFrameworks.DotNetCore9_0_Windows),
+
+                        new PackageReferenceForFramework(pkVeldevikEditorCommonWinforms, TargetFrameworks.DotNetCore10_0_Windows),
+                        new PackageReferenceForFramework(pkVeldevikSyntaxParsersRoslyn, TargetFrameworks.DotNetCore10_0_Windows),
+                        new PackageReferenceForFramework(pkVeldevikSyntaxParsersXaml, TargetFrameworks.DotNetCore10_0_Windows),
                 },
                 new PayloadFile[]
                 {
