@@ -97,8 +97,8 @@ namespace Veldevik.ExtensibilityStudio.Deployment.NuGet.Packages
             // OpenTK 3.3.3 and its GLControl are paired with the .NET Framework targets in the
             // Skia editor. The 4.x pair below goes to the Windows targets of .NET 8, 9 and 10.
             // Note that the 4.x GLControl version differs from the 4.x OpenTK version.
-            PackageReference prOpenTK36 = new PackageReference("OpenTK", "3.3.3");
-            PackageReference prOpenTKGLControl36 = new PackageReference("OpenTK.GLControl", "3.3.3");
+            PackageReference prOpenTK33 = new PackageReference("OpenTK", "3.3.3");
+            PackageReference prOpenTKGLControl33 = new PackageReference("OpenTK.GLControl", "3.3.3");
 
             PackageReference prOpenTK49 = new PackageReference("OpenTK", "4.9.4");
             PackageReference prOpenTKGLControl49 = new PackageReference("OpenTK.GLControl", "4.0.2");
@@ -754,11 +754,11 @@ namespace Veldevik.ExtensibilityStudio.Deployment.NuGet.Packages
                         {
                             new PackageReferenceForFramework(pkVeldevikEditorWinForms),
 
-                            new PackageReferenceForFramework(prOpenTK36, TargetFrameworks.DotNet4_62),
-                            new PackageReferenceForFramework(prOpenTK36, TargetFrameworks.DotNet4_71),
+                            new PackageReferenceForFramework(prOpenTK33, TargetFrameworks.DotNet4_62),
+                            new PackageReferenceForFramework(prOpenTK33, TargetFrameworks.DotNet4_71),
 
-                            new PackageReferenceForFramework(prOpenTKGLControl36, TargetFrameworks.DotNet4_62),
-                            new PackageReferenceForFramework(prOpenTKGLControl36, TargetFrameworks.DotNet4_71),
+                            new PackageReferenceForFramework(prOpenTKGLControl33, TargetFrameworks.DotNet4_62),
+                            new PackageReferenceForFramework(prOpenTKGLControl33, TargetFrameworks.DotNet4_71),
 
                             new PackageReferenceForFramework(prOpenTK49, TargetFrameworks.DotNetCore8_0_Windows),
                             new PackageReferenceForFramework(prOpenTK49, TargetFrameworks.DotNetCore9_0_Windows),
