@@ -167,7 +167,7 @@ namespace Veldevik.ExtensibilityStudio.Deployment.NuGet.Packages
                 };
 
             // The early return comes before the version is parsed, so a roslynOnly caller never
-            // hits the parse above. Here the version string is only copied into the three Roslyn
+            // hits the parse below. Here the version string is only copied into the three Roslyn
             // packages.
             if (roslynOnly)
             {
