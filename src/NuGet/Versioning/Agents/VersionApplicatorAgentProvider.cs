@@ -1,5 +1,3 @@
-using Veldevik.ExtensibilityStudio.Deployment.NuGet.Versioning.Agents;
-
 using System;
 using System.IO;
 using System.Linq;
