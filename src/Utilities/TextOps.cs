@@ -145,7 +145,7 @@ namespace Veldevik.ExtensibilityStudio.Deployment.Utilities
             if (i != -1)
             {
                 // The value runs up to the next '<', which is normally the child's closing tag.
-                var endElement = $"<";
+                var endElement = "<";
                 var n = elementText.IndexOf(endElement, i + startElement.Length);
 
                 if (n == -1)
