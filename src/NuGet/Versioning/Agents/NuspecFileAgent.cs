@@ -45,14 +45,14 @@ namespace Veldevik.ExtensibilityStudio.Deployment.NuGet.Versioning.Agents
 
         private string TryFixLine(string line, Regex regex, PackagesVersion packagesVersion)
         {
-            var initVersionMatch = regex.Match(line);
+            var versionMatch = regex.Match(line);
 
-            if (!initVersionMatch.Success)
+            if (!versionMatch.Success)
             {
                 return null;
             }
 
-            var versionGroup = initVersionMatch.Groups["version"];
+            var versionGroup = versionMatch.Groups["version"];
 
             // ToString(3) writes major.minor.build; it throws if the Version has fewer than three
             // parts.
